@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
+using System.Collections.Specialized;
 using System.Configuration;
 using System.Globalization;
 using System.Text;
@@ -52,6 +53,7 @@ namespace pellenix.centro.core.client.source.common
         private Point m_appPosition;
         private ImportParameters m_importParam = new ImportParameters();
         private string m_addFolderPath;
+        private readonly NameValueCollection m_settings = new NameValueCollection();
 
         public AppSettings(string configFile)
         {
@@ -69,7 +71,7 @@ namespace pellenix.centro.core.client.source.common
                     foreach (string key in configuration.AppSettings.Settings.AllKeys)
                     {
                         string value = configuration.AppSettings.Settings[key].Value;
-                        ConfigurationManager.AppSettings.Set(key, value);
+                        m_settings.Set(key, value);
                     }
                 }
                 LoadSettings(configFile);
@@ -86,54 +88,54 @@ namespace pellenix.centro.core.client.source.common
             {
                 //General
                 m_importParam.DataFolder = Path.GetDirectoryName(configFile);
-                m_importParam.DestType = String.CompareOrdinal(ConfigurationManager.AppSettings["DestinationType"], "dot3Dfile") == 0 ? Common.PublishingType.Dot3Dfile : Common.PublishingType.Dot3Dfolder;
-                m_importParam.ClientCredentials.AppID = new Guid(ConfigurationManager.AppSettings["ClientId"]);
-                m_importParam.ClientCredentials.AppName = ConfigurationManager.AppSettings["ClientName"];
-                m_importParam.SecretID = ConfigurationManager.AppSettings["ClientSecret"];
-                m_importParam.PubCorePath = ConfigurationManager.AppSettings["PubCorePath"];
-                m_importParam.OutputPath = ConfigurationManager.AppSettings["OutputPath"];
-                m_importParam.DefaultOutput = String.CompareOrdinal(ConfigurationManager.AppSettings["DefaultOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.DefaultDestination = String.CompareOrdinal(ConfigurationManager.AppSettings["DefaultDestination"].ToLowerInvariant(), "true") == 0;
-                m_importParam.DestinationPath = ConfigurationManager.AppSettings["DestinationPath"];
+                m_importParam.DestType = String.CompareOrdinal(m_settings["DestinationType"], "dot3Dfile") == 0 ? Common.PublishingType.Dot3Dfile : Common.PublishingType.Dot3Dfolder;
+                m_importParam.ClientCredentials.AppID = new Guid(m_settings["ClientId"]);
+                m_importParam.ClientCredentials.AppName = m_settings["ClientName"];
+                m_importParam.SecretID = m_settings["ClientSecret"];
+                m_importParam.PubCorePath = m_settings["PubCorePath"];
+                m_importParam.OutputPath = m_settings["OutputPath"];
+                m_importParam.DefaultOutput = String.CompareOrdinal(m_settings["DefaultOutput"].ToLowerInvariant(), "true") == 0;
+                m_importParam.DefaultDestination = String.CompareOrdinal(m_settings["DefaultDestination"].ToLowerInvariant(), "true") == 0;
+                m_importParam.DestinationPath = m_settings["DestinationPath"];
 
                 //Log 
-                m_importParam.LogSupport = String.CompareOrdinal(ConfigurationManager.AppSettings["LogSupport"].ToLowerInvariant(),"true") == 0;
-                m_importParam.LogPath = ConfigurationManager.AppSettings["LogPath"];
-                m_importParam.UniqueIndex = String.CompareOrdinal(ConfigurationManager.AppSettings["UniqueIndex"].ToLowerInvariant(), "true") ==0;
+                m_importParam.LogSupport = String.CompareOrdinal(m_settings["LogSupport"].ToLowerInvariant(),"true") == 0;
+                m_importParam.LogPath = m_settings["LogPath"];
+                m_importParam.UniqueIndex = String.CompareOrdinal(m_settings["UniqueIndex"].ToLowerInvariant(), "true") ==0;
 
                 //Limit Time/Momery control
-                m_importParam.MaxMemoryAllow = String.CompareOrdinal(ConfigurationManager.AppSettings["LimitMemoryAllow"].ToLowerInvariant(), "true") == 0;        
-                m_importParam.MaxTimeAllow = String.CompareOrdinal(ConfigurationManager.AppSettings["LimitTimeAllow"].ToLowerInvariant(), "true") == 0;
-                m_importParam.ConcurrentAllow = String.CompareOrdinal(ConfigurationManager.AppSettings["ConcurrentThreadAllow"].ToLowerInvariant(), "true") == 0;        
+                m_importParam.MaxMemoryAllow = String.CompareOrdinal(m_settings["LimitMemoryAllow"].ToLowerInvariant(), "true") == 0;        
+                m_importParam.MaxTimeAllow = String.CompareOrdinal(m_settings["LimitTimeAllow"].ToLowerInvariant(), "true") == 0;
+                m_importParam.ConcurrentAllow = String.CompareOrdinal(m_settings["ConcurrentThreadAllow"].ToLowerInvariant(), "true") == 0;        
 
                 //Output format
-                m_importParam.ImageOutput = String.CompareOrdinal(ConfigurationManager.AppSettings["ImageOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.AssemblyOutput = String.CompareOrdinal(ConfigurationManager.AppSettings["AssemblyOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.MeshOutput = String.CompareOrdinal(ConfigurationManager.AppSettings["MeshOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.PartListOutput = String.CompareOrdinal(ConfigurationManager.AppSettings["PartListOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.LayerOutput = String.CompareOrdinal(ConfigurationManager.AppSettings["LayerOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.PmiOutput = String.CompareOrdinal(ConfigurationManager.AppSettings["PMIOutput"].ToLowerInvariant(), "true") == 0;
+                m_importParam.ImageOutput = String.CompareOrdinal(m_settings["ImageOutput"].ToLowerInvariant(), "true") == 0;
+                m_importParam.AssemblyOutput = String.CompareOrdinal(m_settings["AssemblyOutput"].ToLowerInvariant(), "true") == 0;
+                m_importParam.MeshOutput = String.CompareOrdinal(m_settings["MeshOutput"].ToLowerInvariant(), "true") == 0;
+                m_importParam.PartListOutput = String.CompareOrdinal(m_settings["PartListOutput"].ToLowerInvariant(), "true") == 0;
+                m_importParam.LayerOutput = String.CompareOrdinal(m_settings["LayerOutput"].ToLowerInvariant(), "true") == 0;
+                m_importParam.PmiOutput = String.CompareOrdinal(m_settings["PMIOutput"].ToLowerInvariant(), "true") == 0;
 
                 long maxTimeLong;
-                if (Int64.TryParse(ConfigurationManager.AppSettings["LimitTime"], out maxTimeLong))
+                if (Int64.TryParse(m_settings["LimitTime"], out maxTimeLong))
                 {
                     m_importParam.MaxTime = maxTimeLong;					 
                 }
 
                 long maxMemoryLong;
-                if (Int64.TryParse(ConfigurationManager.AppSettings["LimitMemory"], out maxMemoryLong))
+                if (Int64.TryParse(m_settings["LimitMemory"], out maxMemoryLong))
                 {
                     m_importParam.MaxMemory = maxMemoryLong;
                 }
 
                 Int32 concurrectThreadVal;
-                if (Int32.TryParse(ConfigurationManager.AppSettings["ConcurrentThread"], out concurrectThreadVal))
+                if (Int32.TryParse(m_settings["ConcurrentThread"], out concurrectThreadVal))
                 {
                     m_importParam.ConcurrentValue = concurrectThreadVal;
                 }
 
                 short imgFormatId;
-                if (Int16.TryParse(ConfigurationManager.AppSettings["ImageFormatID"], out imgFormatId) == true)
+                if (Int16.TryParse(m_settings["ImageFormatID"], out imgFormatId) == true)
                 {
                     m_importParam.ImageType = (Common.OutputFormatImage)imgFormatId;
                 }
@@ -143,13 +145,13 @@ namespace pellenix.centro.core.client.source.common
                 }
 
                 Int32 imgXVal;
-                if (Int32.TryParse(ConfigurationManager.AppSettings["ImageX"], out imgXVal))
+                if (Int32.TryParse(m_settings["ImageX"], out imgXVal))
                 {
                     m_importParam.ImageX = imgXVal;
                 }
 
                 Int32 imgYVal;
-                if (Int32.TryParse(ConfigurationManager.AppSettings["ImageY"], out imgYVal))
+                if (Int32.TryParse(m_settings["ImageY"], out imgYVal))
                 {
                     m_importParam.ImageY = imgYVal;
                 }
@@ -157,13 +159,13 @@ namespace pellenix.centro.core.client.source.common
 
                 //Position
                 Int32 x;
-                Int32.TryParse(ConfigurationManager.AppSettings["PositionX"], out x);
+                Int32.TryParse(m_settings["PositionX"], out x);
                 Int32 y;
-                Int32.TryParse(ConfigurationManager.AppSettings["PositionY"], out y);
+                Int32.TryParse(m_settings["PositionY"], out y);
                 m_appPosition = new Point(x, y);
 
                 //Add folder path
-                m_addFolderPath = ConfigurationManager.AppSettings["AddFolderPath"];
+                m_addFolderPath = m_settings["AddFolderPath"];
             }
             catch (Exception)
             {
@@ -175,62 +177,62 @@ namespace pellenix.centro.core.client.source.common
 
 
             //Position
-            ConfigurationManager.AppSettings["PositionX"] = m_appPosition.X.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["PositionY"] = m_appPosition.Y.ToString(CultureInfo.InvariantCulture);
+            m_settings["PositionX"] = m_appPosition.X.ToString(CultureInfo.InvariantCulture);
+            m_settings["PositionY"] = m_appPosition.Y.ToString(CultureInfo.InvariantCulture);
 
             //General settings
-            ConfigurationManager.AppSettings["ClientId"] = m_importParam.ClientCredentials.AppID.ToString();
-            ConfigurationManager.AppSettings["ClientName"] = m_importParam.ClientCredentials.AppName;
-            ConfigurationManager.AppSettings["ClientSecret"] = m_importParam.SecretID;
+            m_settings["ClientId"] = m_importParam.ClientCredentials.AppID.ToString();
+            m_settings["ClientName"] = m_importParam.ClientCredentials.AppName;
+            m_settings["ClientSecret"] = m_importParam.SecretID;
 
-            ConfigurationManager.AppSettings["PubCorePath"] = m_importParam.PubCorePath;
-            ConfigurationManager.AppSettings["DestinationType"] = m_importParam.DestType == Common.PublishingType.Dot3Dfolder ? "dot3Dfolder" : "dot3Dfile";
-            ConfigurationManager.AppSettings["DefaultDestination"] = m_importParam.DefaultDestination.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["DestinationPath"] = m_importParam.DestinationPath.ToString(CultureInfo.InvariantCulture);
+            m_settings["PubCorePath"] = m_importParam.PubCorePath;
+            m_settings["DestinationType"] = m_importParam.DestType == Common.PublishingType.Dot3Dfolder ? "dot3Dfolder" : "dot3Dfile";
+            m_settings["DefaultDestination"] = m_importParam.DefaultDestination.ToString(CultureInfo.InvariantCulture);
+            m_settings["DestinationPath"] = m_importParam.DestinationPath.ToString(CultureInfo.InvariantCulture);
 
 
             //Log settings
-            ConfigurationManager.AppSettings["LogPath"] = m_importParam.LogPath;
-            ConfigurationManager.AppSettings["LogSupport"] = m_importParam.LogSupport.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["UniqueIndex"] = m_importParam.UniqueIndex.ToString(CultureInfo.InvariantCulture);
+            m_settings["LogPath"] = m_importParam.LogPath;
+            m_settings["LogSupport"] = m_importParam.LogSupport.ToString(CultureInfo.InvariantCulture);
+            m_settings["UniqueIndex"] = m_importParam.UniqueIndex.ToString(CultureInfo.InvariantCulture);
      
             //Limit Time/Memory control
-            ConfigurationManager.AppSettings["LimitMemoryAllow"] = m_importParam.MaxMemoryAllow.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["LimitMemory"] = m_importParam.MaxMemory.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["LimitTimeAllow"] = m_importParam.MaxTimeAllow.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["LimitTime"] = m_importParam.MaxTime.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["ConcurrentThreadAllow"] = m_importParam.ConcurrentAllow.ToString(CultureInfo.InvariantCulture);;
-            ConfigurationManager.AppSettings["ConcurrentThread"] = m_importParam.ConcurrentValue.ToString(CultureInfo.InvariantCulture);
+            m_settings["LimitMemoryAllow"] = m_importParam.MaxMemoryAllow.ToString(CultureInfo.InvariantCulture);
+            m_settings["LimitMemory"] = m_importParam.MaxMemory.ToString(CultureInfo.InvariantCulture);
+            m_settings["LimitTimeAllow"] = m_importParam.MaxTimeAllow.ToString(CultureInfo.InvariantCulture);
+            m_settings["LimitTime"] = m_importParam.MaxTime.ToString(CultureInfo.InvariantCulture);
+            m_settings["ConcurrentThreadAllow"] = m_importParam.ConcurrentAllow.ToString(CultureInfo.InvariantCulture);;
+            m_settings["ConcurrentThread"] = m_importParam.ConcurrentValue.ToString(CultureInfo.InvariantCulture);
 
             //Output format
-            ConfigurationManager.AppSettings["AssemblyOutput"] = m_importParam.AssemblyOutput.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["MeshOutput"] = m_importParam.MeshOutput.ToString(CultureInfo.InvariantCulture); ;
-            ConfigurationManager.AppSettings["PartListOutput"] = m_importParam.PartListOutput.ToString(CultureInfo.InvariantCulture); ;
-            ConfigurationManager.AppSettings["ImageOutput"] = m_importParam.ImageOutput.ToString(CultureInfo.InvariantCulture); ;
-            ConfigurationManager.AppSettings["PMIOutput"] = m_importParam.PmiOutput.ToString(CultureInfo.InvariantCulture); ;
-            ConfigurationManager.AppSettings["LayerOutput"] = m_importParam.LayerOutput.ToString(CultureInfo.InvariantCulture); ;
+            m_settings["AssemblyOutput"] = m_importParam.AssemblyOutput.ToString(CultureInfo.InvariantCulture);
+            m_settings["MeshOutput"] = m_importParam.MeshOutput.ToString(CultureInfo.InvariantCulture); ;
+            m_settings["PartListOutput"] = m_importParam.PartListOutput.ToString(CultureInfo.InvariantCulture); ;
+            m_settings["ImageOutput"] = m_importParam.ImageOutput.ToString(CultureInfo.InvariantCulture); ;
+            m_settings["PMIOutput"] = m_importParam.PmiOutput.ToString(CultureInfo.InvariantCulture); ;
+            m_settings["LayerOutput"] = m_importParam.LayerOutput.ToString(CultureInfo.InvariantCulture); ;
 
             //Output 
-            ConfigurationManager.AppSettings["DefaultOutput"] = m_importParam.DefaultOutput.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["OutputPath"] = !string.IsNullOrWhiteSpace(m_importParam.OutputPath) ? m_importParam.OutputPath.ToString(CultureInfo.InvariantCulture) : string.Empty;
+            m_settings["DefaultOutput"] = m_importParam.DefaultOutput.ToString(CultureInfo.InvariantCulture);
+            m_settings["OutputPath"] = !string.IsNullOrWhiteSpace(m_importParam.OutputPath) ? m_importParam.OutputPath.ToString(CultureInfo.InvariantCulture) : string.Empty;
              
             //Image setting
-            ConfigurationManager.AppSettings["ImageFormatID"] = ((int)m_importParam.ImageType).ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["ImageX"] = m_importParam.ImageX.ToString(CultureInfo.InvariantCulture);
-            ConfigurationManager.AppSettings["ImageY"] = m_importParam.ImageY.ToString(CultureInfo.InvariantCulture);
+            m_settings["ImageFormatID"] = ((int)m_importParam.ImageType).ToString(CultureInfo.InvariantCulture);
+            m_settings["ImageX"] = m_importParam.ImageX.ToString(CultureInfo.InvariantCulture);
+            m_settings["ImageY"] = m_importParam.ImageY.ToString(CultureInfo.InvariantCulture);
 
 
             //Add folder path
-            ConfigurationManager.AppSettings["AddFolderPath"] = m_addFolderPath;
+            m_settings["AddFolderPath"] = m_addFolderPath;
 
             Configuration m_configuration;
             try
             {
-                m_configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                m_configuration = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = configFileName }, ConfigurationUserLevel.None);
                 m_configuration.AppSettings.Settings.Clear();
-                foreach (string key in ConfigurationManager.AppSettings)
+                foreach (string key in m_settings)
                 {
-                    string value = ConfigurationManager.AppSettings[key];
+                    string value = m_settings[key];
                     m_configuration.AppSettings.Settings.Add(key, value);
                 }
                 m_configuration.Save();

@@ -345,7 +345,7 @@ namespace pellenix.centro.core.client.source.common
             m_logPath = m_logSupport ? appSettings.LogPath : string.Empty;
 
             // setup max time
-            m_maxTime = appSettings.MaxTimeAllow ? TimeSpan.FromSeconds(appSettings.MaxTime) : TimeSpan.Zero;
+            m_maxTime = appSettings.MaxTimeAllow ? TimeSpan.FromSeconds((double)appSettings.MaxTime) : TimeSpan.Zero;
 
             // setup memory usage
             m_maxMem = appSettings.MaxMemoryAllow ? appSettings.MaxMemory : 0;
