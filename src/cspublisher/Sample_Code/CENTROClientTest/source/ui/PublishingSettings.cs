@@ -171,7 +171,8 @@ namespace pellenix.centro.core.client
                 bindingSource = new BindingSource();
                 bindingSource.DataSource = ((ActionData)selectedRow.DataBoundItem).ActionOptionsList;
 
-                dataGridActions.CurrentCell = selectedRow.Cells[2] as DataGridViewComboBoxCell;
+                if (dataGridActions.CurrentCell != selectedRow.Cells[2])
+                    dataGridActions.CurrentCell = selectedRow.Cells[2] as DataGridViewComboBoxCell;
                 }
             dataGridActionOptions.DataSource = bindingSource;
             }
