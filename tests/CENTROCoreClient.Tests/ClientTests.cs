@@ -1,0 +1,102 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using pellenix.centro.core.client;
+using pellenix.centro.core.client.source.common;
+using Xunit;
+
+namespace CENTROCoreClient.Tests
+{
+    public class ClientTests
+    {
+        [Fact]
+        public void MainWindowIsShownAndClosed()
+        {
+            using (var form = new PubCoreForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("CENTRO Core Client / 0", form.Text);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PublishListSortsBySizeNumericallyBothWays()
+        {
+            string folder = TestFolder.Create();
+            var settings = new AppSettings(Path.Combine(folder, "none.config"));
+            var list = new PublishList();
+            foreach (int size in new[] { 5000, 120000, 300 })
+            {
+                list.Add(new DataGridPublishItem(new FileInfo(TestFolder.File(folder, size + ".stp", size)), settings, list.Count));
+            }
+            PropertyDescriptor originalSize = TypeDescriptor.GetProperties(typeof(DataGridPublishItem))["GridOriginalSize"];
+
+            ((IBindingList)list).ApplySort(originalSize, ListSortDirection.Ascending);
+            Assert.Equal(new long[] { 300, 5000, 120000 }, list.Select(i => i.SourceSize));
+
+            ((IBindingList)list).ApplySort(originalSize, ListSortDirection.Descending);
+            Assert.Equal(new long[] { 120000, 5000, 300 }, list.Select(i => i.SourceSize));
+        }
+
+        [Fact]
+        public void SavedSettingsComeBackFromTheNamedFile()
+        {
+            string configFile = Path.Combine(TestFolder.Create(), "CENTROCoreClient.exe.config");
+            var saved = new AppSettings(configFile);
+            var id = Guid.NewGuid();
+            saved.ImportParam.ClientCredentials.AppID = id;
+            saved.ImportParam.ClientCredentials.AppName = "Client";
+            saved.ImportParam.SecretID = "secret";
+            saved.ImportParam.DefaultDestination = false;
+            saved.ImportParam.DestinationPath = "/tmp/dest";
+            saved.ImportParam.ImageOutput = true;
+            saved.ImportParam.ImageType = Common.OutputFormatImage.png;
+            saved.ImportParam.ImageX = 640;
+            saved.ImportParam.ImageY = 480;
+            saved.ImportParam.LogSupport = true;
+            saved.AppPosition = new System.Drawing.Point(180, 130);
+            saved.AddFolderPath = "/tmp/cad";
+            saved.SaveSettings(configFile);
+
+            var loaded = new AppSettings(configFile);
+            Assert.Equal(id, loaded.ImportParam.ClientCredentials.AppID);
+            Assert.Equal("Client", loaded.ImportParam.ClientCredentials.AppName);
+            Assert.Equal("secret", loaded.ImportParam.SecretID);
+            Assert.False(loaded.ImportParam.DefaultDestination);
+            Assert.Equal("/tmp/dest", loaded.ImportParam.DestinationPath);
+            Assert.True(loaded.ImportParam.ImageOutput);
+            Assert.Equal(Common.OutputFormatImage.png, loaded.ImportParam.ImageType);
+            Assert.Equal(640, loaded.ImportParam.ImageX);
+            Assert.Equal(480, loaded.ImportParam.ImageY);
+            Assert.True(loaded.ImportParam.LogSupport);
+            Assert.Equal(new System.Drawing.Point(180, 130), loaded.AppPosition);
+            Assert.Equal("/tmp/cad", loaded.AddFolderPath);
+        }
+
+        [Fact]
+        public void GetActionsListsThePluginDescribedBesidePubCore()
+        {
+            string folder = TestFolder.Create();
+            Directory.CreateDirectory(Path.Combine(folder, "Plugins"));
+            File.WriteAllText(Path.Combine(folder, "Plugins", "watermark.xml"),
+                "<plugin assembly='Watermark.dll' class='pellenix.publisher.plugins.Watermark' description='Stamps a text' isVisible='true'>" +
+                "<options xmlns='http://www.pellenix.com/namespaces/pubcore'>" +
+                "<option name='Text' displayName='Text' key='-text' type='string' required='true' description='Text' defaultValue='DRAFT'/>" +
+                "</options></plugin>");
+            var parameters = new ImportParameters { PubCorePath = Path.Combine(folder, "PubCore.exe") };
+
+            parameters.GetActions();
+
+            ActionData action = Assert.Single(parameters.Actions);
+            Assert.Equal("Watermark", action.ActionDisplayName);
+            Assert.Equal("Watermark.dll", action.AssemblyPath);
+            ActionOption option = Assert.Single(action.ActionOptionsList);
+            Assert.Equal("-text", option.Key);
+            Assert.Equal("DRAFT", option.Value);
+        }
+    }
+}
