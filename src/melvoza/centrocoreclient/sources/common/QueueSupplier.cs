@@ -590,7 +590,7 @@ namespace pellenix.centro.core.client.source.common
 		/// <returns>False if error, true otherwise</returns>
 		private bool GenerateJobXml(PublishJob job)
 		{
-			XNamespace ns = "http://www.publisher.example/namespaces/pubcore";
+			XNamespace ns = "http://www.pellenix.com/namespaces/pubcore";
 
 			// Update XML to heve all needed output
 
