@@ -5,19 +5,22 @@ using System.Linq;
 
 namespace pellenix.publisher.system.exitCodeCollection
 {
+    /// <summary>
+    /// Warnings take the low four bits and errors the high four, so that the code fits a process exit status.
+    /// </summary>
     [Flags]
     public enum ErrorsAndWarnings
     {
         None = 0,
         WarningActionNotRun = 0x1,
-        Unspecified = 0x100,
-        ErrorParameters = 0x200,
-        ErrorDestination = 0x400
+        Unspecified = 0x10,
+        ErrorParameters = 0x20,
+        ErrorDestination = 0x40
     }
 
     public class ExitCode
     {
-        private const int WarningMask = 0xFF;
+        private const int WarningMask = 0x0F;
 
         private static readonly Dictionary<ErrorsAndWarnings, string> Descriptions = new Dictionary<ErrorsAndWarnings, string>
         {
