@@ -27,9 +27,12 @@ namespace pellenix.publisher.system.actionCollection
 {
     public static class ActionExternalAssembly
     {
+        private static readonly string[] OptionAttributes = { "name", "displayName", "required", "description", "key", "type", "options", "defaultValue" };
+
         /// <summary>
         /// Lists the plugins described in a folder: each *.xml file there whose root is a
-        /// &lt;plugin assembly class description isVisible&gt; element gives one plugin.
+        /// &lt;plugin assembly class description isVisible&gt; element gives one plugin. Each of its options
+        /// is listed with every option attribute, empty where the description gives none.
         /// </summary>
         /// <param name="folder">Plugins folder</param>
         /// <param name="resultCode">0, or 1 where there is no folder</param>
@@ -47,6 +50,13 @@ namespace pellenix.publisher.system.actionCollection
                     if (plugin != null && plugin.Name.LocalName == "plugin")
                     {
                         plugin.Name = "plugin";
+                        foreach (XElement option in plugin.Descendants(PublishingJob.Namespace + "option"))
+                        {
+                            foreach (string name in OptionAttributes)
+                            {
+                                if (option.Attribute(name) == null) option.SetAttributeValue(name, string.Empty);
+                            }
+                        }
                         pubcore.Add(plugin);
                     }
                 }
