@@ -138,9 +138,13 @@ namespace pellenix.publisher.pubcore
             return code;
         }
 
+        /// <summary>
+        /// Reports progress, then pauses a moment as a conversion step would take
+        /// </summary>
         private static void Progress(double share)
         {
             Console.WriteLine(new CoreMessage(CoreMessageType.PROGRESS, 0, CoreMessageVerbs.ON, share.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+            System.Threading.Thread.Sleep(300);
         }
 
         private static void Log(string format, params object[] args)
