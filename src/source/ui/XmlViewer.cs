@@ -44,6 +44,7 @@ namespace pellenix.centro.core.client
             textBoxContent.ReadOnly = true;
             textBoxContent.ScrollBars = ScrollBars.Both;
             textBoxContent.WordWrap = false;
+            textBoxContent.TabStop = false;
             textBoxContent.Font = new Font(FontFamily.GenericMonospace, 9F);
             buttonOK.Dock = DockStyle.Bottom;
             buttonOK.DialogResult = DialogResult.OK;
