@@ -28,13 +28,11 @@ namespace pellenix.publisher.system
         public string Source
         {
             get { return m_sourcePath; }
-            set { m_sourcePath = value; }
         }
 
         public string Result
         {
             get { return m_resultPath; }
-            set { m_resultPath = value; }
         }
 
         public string LogPath
@@ -46,7 +44,6 @@ namespace pellenix.publisher.system
         public bool LogSupport
         {
             get { return m_logSupport; }
-            set { m_logSupport = value; }
         }
 
         public string LastErrorMessage
