@@ -119,6 +119,7 @@ namespace pellenix.centro.core.client.source.common
 			if (!m_runJobMonitor)
 			{
 				Console.Out.WriteLine("Start Job Monitor");
+				m_runJobMonitor = true;
 				m_queueMonitorThreadHandle = new System.Threading.Thread(JobMonitor);
 				m_queueMonitorThreadHandle.Start();
 			}
@@ -171,6 +172,7 @@ namespace pellenix.centro.core.client.source.common
 			if (!m_runJobMonitor)
 			{
 				Console.Out.WriteLine("Start Job Monitor");
+				m_runJobMonitor = true;
 				m_queueMonitorThreadHandle = new System.Threading.Thread(JobMonitor);
 				m_queueMonitorThreadHandle.Start();
 			}
