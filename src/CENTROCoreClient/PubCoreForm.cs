@@ -275,6 +275,7 @@ namespace pellenix.centro.core.client
 			}
 			dataGridView.ResumeLayout();
 			dataGridView.Invalidate();
+			UpdateTitle();
 		}
 
 		/// <summary>
@@ -306,7 +307,7 @@ namespace pellenix.centro.core.client
 				return;
 			}
 
-			var item = new DataGridPublishItem(info, appSettings, (m_publishList.Count > 0 ? m_publishList[m_publishList.Count - 1].ItemHandle : 0));
+			var item = new DataGridPublishItem(info, appSettings, (m_publishList.Count > 0 ? m_publishList.Max(i => i.ItemHandle) : 0));
 
 			if (!String.IsNullOrEmpty(item.PublishJob.LastErrorMessage))
 			{
