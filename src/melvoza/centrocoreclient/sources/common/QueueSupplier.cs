@@ -272,7 +272,6 @@ namespace pellenix.centro.core.client.source.common
 		/// </summary>
 		protected void JobMonitor()
 		{
-			m_runJobMonitor = true;
 			while (m_runJobMonitor)
 			{
 				// we loop through the queue to take care pers. if one or more in pending state
