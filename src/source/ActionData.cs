@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using pellenix.publisher.system;
@@ -347,7 +348,7 @@ namespace pellenix.centro.core.client.source.common
                     m_optValue = (float)Activator.CreateInstance(typeof(float));
                     m_optDefaultValue = (float)Activator.CreateInstance(typeof(float));                    
                     float result;
-                    m_optDefaultValue = float.TryParse(optDefaultValueString, out result) ? result : 0f;
+                    m_optDefaultValue = float.TryParse(optDefaultValueString, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0f;
                     break;
                 case "string":
                     m_optDefaultValue = optDefaultValueString;
@@ -456,7 +457,7 @@ namespace pellenix.centro.core.client.source.common
 
             set
             {
-                if (value == null || m_optValue.ToString().CompareTo(value.ToString()) == 0)
+                if (value == null || (m_optValue != null && m_optValue.ToString().CompareTo(value.ToString()) == 0))
                     return;
 
                 m_optValue = value;

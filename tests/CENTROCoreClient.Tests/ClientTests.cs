@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using pellenix.centro.core.client;
 using pellenix.centro.core.client.source.common;
@@ -86,17 +88,27 @@ namespace CENTROCoreClient.Tests
                 "<plugin assembly='Watermark.dll' class='pellenix.publisher.plugins.Watermark' description='Stamps a text' isVisible='true'>" +
                 "<options xmlns='http://www.pellenix.com/namespaces/pubcore'>" +
                 "<option name='Text' displayName='Text' key='-text' type='string' required='true' description='Text' defaultValue='DRAFT'/>" +
+                "<option name='Size' key='-size' type='float' defaultValue='1.5'/>" +
                 "</options></plugin>");
             var parameters = new ImportParameters { PubCorePath = Path.Combine(folder, "PubCore.exe") };
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
 
-            parameters.GetActions();
+            try
+            {
+                parameters.GetActions();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             ActionData action = Assert.Single(parameters.Actions);
             Assert.Equal("Watermark", action.ActionDisplayName);
             Assert.Equal("Watermark.dll", action.AssemblyPath);
-            ActionOption option = Assert.Single(action.ActionOptionsList);
-            Assert.Equal("-text", option.Key);
-            Assert.Equal("DRAFT", option.Value);
+            Assert.Equal(new[] { "-text", "-size" }, action.ActionOptionsList.Select(o => o.Key));
+            Assert.Equal(new object[] { "DRAFT", 1.5f }, action.ActionOptionsList.Select(o => o.Value));
+            Assert.Equal("DRAFT", new ActionOption { Value = "DRAFT" }.Value);
         }
     }
 }
