@@ -561,10 +561,12 @@ namespace pellenix.centro.core.client
 				else if (itemInfo[i] == '\n')
 				{
 					injectJump = i;
-					prefix = i + 1;
+					prefix = i + count + 1;
 				}
 				if (i - prefix + count >= MaxTooltip)
 				{
+					if (injectJump + count < prefix)
+						injectJump = i - 1; // no space on this line: break before this character
 					count++;
 					toolTipWrapped.Insert(count + injectJump, "\n");
 					prefix = count + injectJump + 1; // add jump (\n)

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using pellenix.centro.core.client;
@@ -21,6 +22,12 @@ namespace CENTROCoreClient.Tests
                 form.Show();
                 Application.DoEvents();
                 Assert.Equal("CENTRO Core Client / 0", form.Text);
+
+                string words = string.Concat(Enumerable.Repeat("word ", 20));
+                string path = "/tmp/" + new string('a', 100) + "/part.stp";
+                var wrapped = (string)typeof(PubCoreForm).GetMethod("WrapToolTipText", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { words + "\n" + path });
+                Assert.Equal(new[] { words.Substring(0, 80), words.Substring(80), path.Substring(0, 80), path.Substring(80) }, wrapped.Split('\n'));
                 form.Close();
             }
         }
