@@ -7,7 +7,6 @@ using System.Drawing;
 using pellenix.publisher.system;
 using System.Reflection;
 using pellenix.licensing;
-using Common = pellenix.centro.core.client.source.common;
 
 // PublishSettings : manages the settings used for converting an archive file by PubCore
 namespace pellenix.centro.core.client

@@ -225,17 +225,17 @@ namespace pellenix.centro.core.client.source.common
             //Add folder path
             m_settings["AddFolderPath"] = m_addFolderPath;
 
-            Configuration m_configuration;
+            Configuration configuration;
             try
             {
-                m_configuration = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = configFileName }, ConfigurationUserLevel.None);
-                m_configuration.AppSettings.Settings.Clear();
+                configuration = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = configFileName }, ConfigurationUserLevel.None);
+                configuration.AppSettings.Settings.Clear();
                 foreach (string key in m_settings)
                 {
                     string value = m_settings[key];
-                    m_configuration.AppSettings.Settings.Add(key, value);
+                    configuration.AppSettings.Settings.Add(key, value);
                 }
-                m_configuration.Save();
+                configuration.Save();
             }
             catch (Exception ex)
             {

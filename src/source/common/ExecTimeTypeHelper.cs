@@ -33,11 +33,11 @@ namespace pellenix.centro.core.client.source.common
             if (System.Object.ReferenceEquals(obj, this))
                 return true;
 
-            ExecTimeTypeHelper person = obj as ExecTimeTypeHelper;
-            if (person == null)
+            ExecTimeTypeHelper other = obj as ExecTimeTypeHelper;
+            if (other == null)
                 return false;
 
-            return (this.m_execTimeTypeCode == person.m_execTimeTypeCode);
+            return (this.m_execTimeTypeCode == other.m_execTimeTypeCode);
         }
 
         #region Private members

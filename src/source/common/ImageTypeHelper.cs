@@ -33,11 +33,11 @@ namespace pellenix.centro.core.client.source.common
             if (System.Object.ReferenceEquals(obj, this))
                 return true;
 
-            ImageTypeHelper person = obj as ImageTypeHelper;
-            if (person == null)
+            ImageTypeHelper other = obj as ImageTypeHelper;
+            if (other == null)
                 return false;
 
-            return (this.m_imgType == person.ImageTypeCode);
+            return (this.m_imgType == other.ImageTypeCode);
         }
 
         #region Private members

@@ -12,7 +12,6 @@ using pellenix.publisher.system;
 using System.Windows.Forms;
 
 using pellenix.publisher.system.exitCodeCollection;
-using QueuePublishStart = pellenix.centro.core.client.source.common.OnPublishStart;
 
 
 namespace pellenix.centro.core.client.source.common
@@ -382,7 +381,7 @@ namespace pellenix.centro.core.client.source.common
 					// Update progress
 					if (message.Verb == CoreMessageVerbs.ON)
 					{
-						// XyProgress-Visual shows '.' as the decimal point
+						// PubCore writes '.' as the decimal point
 						// regardless of the US culture settings
 						const System.Globalization.NumberStyles styles = System.Globalization.NumberStyles.AllowDecimalPoint;
 						System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
