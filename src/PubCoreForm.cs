@@ -780,8 +780,8 @@ namespace pellenix.centro.core.client
 								e.Graphics.DrawString(progress + "%",
 													  e.CellStyle.Font,
 													  foreBrush,
-													  ((float)(e.CellBounds.Left + ((e.CellBounds.Width - formattedPercentage.Width) / 2))), 
-													  ((float)(e.CellBounds.Top + ((e.CellBounds.Height - formattedPercentage.Height) / 2))));
+													  e.CellBounds.Left + ((e.CellBounds.Width - formattedPercentage.Width) / 2), 
+													  e.CellBounds.Top + ((e.CellBounds.Height - formattedPercentage.Height) / 2));
 							}
 							break;
 						}
@@ -812,7 +812,7 @@ namespace pellenix.centro.core.client
 					var msg = Common.PublishStatus.GetStatusString((int) item.ItemStatus);
 					var formattedRect = TextRenderer.MeasureText(msg, e.CellStyle.Font);
 					e.Graphics.DrawString(msg, e.CellStyle.Font, foreBrush,
-					                      ((float)(e.CellBounds.Left + rect.Width + 7)), ((float) (e.CellBounds.Top + ((e.CellBounds.Height - formattedRect.Height) / 2))));
+					                      e.CellBounds.Left + rect.Width + 7, e.CellBounds.Top + ((e.CellBounds.Height - formattedRect.Height) / 2));
 				}
 				e.Handled = true;
 			}

@@ -340,13 +340,13 @@ namespace pellenix.centro.core.client.source.common
             switch (m_optType.ToLower())
             {
                 case "bool":
-                    m_optValue = (Boolean)Activator.CreateInstance(typeof(Boolean));
-                    m_optDefaultValue = (Boolean)Activator.CreateInstance(typeof(Boolean));
+                    m_optValue = false;
+                    m_optDefaultValue = false;
                     m_optDefaultValue = String.CompareOrdinal(optDefaultValueString, "true") == 0;
                     break;
                 case "float":
-                    m_optValue = (float)Activator.CreateInstance(typeof(float));
-                    m_optDefaultValue = (float)Activator.CreateInstance(typeof(float));                    
+                    m_optValue = 0f;
+                    m_optDefaultValue = 0f;                    
                     float result;
                     m_optDefaultValue = float.TryParse(optDefaultValueString, NumberStyles.Float, CultureInfo.InvariantCulture, out result) ? result : 0f;
                     break;

@@ -39,10 +39,10 @@ namespace pellenix.centro.core.client.source.common
             if (percent >= 0 && percent < 100)
             {
                 /// between 0 and 1 of the progress
-                float Percentage = ((float)percent / 100.0f);     
+                float Percentage = (percent / 100.0f);     
 
                 Rectangle BorderRect = new Rectangle(cellBounds.Left + 4, cellBounds.Top + 2, cellBounds.Width - 8, cellBounds.Height - 5);
-                Rectangle BarRect = new Rectangle(cellBounds.Left + 5, cellBounds.Top + 3, (int)((float)(cellBounds.Width - 10) * Percentage), cellBounds.Height - 7);
+                Rectangle BarRect = new Rectangle(cellBounds.Left + 5, cellBounds.Top + 3, (int)((cellBounds.Width - 10) * Percentage), cellBounds.Height - 7);
                 SolidBrush TextBrush = new SolidBrush(cellStyle.ForeColor);
 
                 if (ProgressBarRenderer.IsSupported)

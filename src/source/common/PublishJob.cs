@@ -138,7 +138,7 @@ namespace pellenix.centro.core.client.source.common
 
             var latest =
                 // filter out the same id files to calculate the new max id
-                ids.Select(x => x).Distinct().OrderByDescending(x => x).ToList();
+                ids.Distinct().OrderByDescending(x => x).ToList();
 
             return String.Format("{0} - Published ({1}){2}",
                 Path.Combine(dirName, filterString),
