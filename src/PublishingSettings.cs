@@ -8,7 +8,7 @@ using pellenix.publisher.system;
 using System.Reflection;
 using pellenix.licensing;
 
-// PublishSettings : manages the settings used for converting an archive file by PubCore
+// PublishingSettings : manages the settings used for converting an archive file by PubCore
 namespace pellenix.centro.core.client
     {
     // Manages publishing setting

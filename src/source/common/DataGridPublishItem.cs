@@ -12,7 +12,7 @@ namespace pellenix.centro.core.client.source.common
 
         #region Public Properties
         /// <remarks>
-        /// This is done because when the ProgressDataGridCell has the formatted value called, it casts to int, and if it's null, doesn't get to draw
+        /// This is done because when the DataGridProgressCell has the formatted value called, it casts to int, and if it's null, doesn't get to draw
         /// </remarks>
         public int GridProgress
         {
