@@ -84,6 +84,13 @@ namespace CENTROCoreClient.Tests
             Assert.True(loaded.ImportParam.LogSupport);
             Assert.Equal(new System.Drawing.Point(180, 130), loaded.AppPosition);
             Assert.Equal("/tmp/cad", loaded.AddFolderPath);
+
+            File.WriteAllText(configFile, "<configuration><appSettings><add key='ClientId' value='" + id + "'/>" +
+                "<add key='PositionX' value='180'/><add key='PositionY' value='130'/></appSettings></configuration>");
+            var sparse = new AppSettings(configFile);
+            Assert.Equal(new System.Drawing.Point(180, 130), sparse.AppPosition);
+            sparse.SaveSettings(configFile);
+            Assert.Equal(new System.Drawing.Point(180, 130), new AppSettings(configFile).AppPosition);
         }
 
         [Fact]

@@ -94,27 +94,27 @@ namespace pellenix.centro.core.client.source.common
                 m_importParam.SecretID = m_settings["ClientSecret"];
                 m_importParam.PubCorePath = m_settings["PubCorePath"];
                 m_importParam.OutputPath = m_settings["OutputPath"];
-                m_importParam.DefaultOutput = String.CompareOrdinal(m_settings["DefaultOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.DefaultDestination = String.CompareOrdinal(m_settings["DefaultDestination"].ToLowerInvariant(), "true") == 0;
+                m_importParam.DefaultOutput = String.Compare(m_settings["DefaultOutput"], "true", StringComparison.OrdinalIgnoreCase) == 0;
+                m_importParam.DefaultDestination = String.Compare(m_settings["DefaultDestination"], "true", StringComparison.OrdinalIgnoreCase) == 0;
                 m_importParam.DestinationPath = m_settings["DestinationPath"];
 
                 //Log 
-                m_importParam.LogSupport = String.CompareOrdinal(m_settings["LogSupport"].ToLowerInvariant(),"true") == 0;
+                m_importParam.LogSupport = String.Compare(m_settings["LogSupport"], "true", StringComparison.OrdinalIgnoreCase) == 0;
                 m_importParam.LogPath = m_settings["LogPath"];
-                m_importParam.UniqueIndex = String.CompareOrdinal(m_settings["UniqueIndex"].ToLowerInvariant(), "true") ==0;
+                m_importParam.UniqueIndex = String.Compare(m_settings["UniqueIndex"], "true", StringComparison.OrdinalIgnoreCase) ==0;
 
                 //Limit Time/Momery control
-                m_importParam.MaxMemoryAllow = String.CompareOrdinal(m_settings["LimitMemoryAllow"].ToLowerInvariant(), "true") == 0;        
-                m_importParam.MaxTimeAllow = String.CompareOrdinal(m_settings["LimitTimeAllow"].ToLowerInvariant(), "true") == 0;
-                m_importParam.ConcurrentAllow = String.CompareOrdinal(m_settings["ConcurrentThreadAllow"].ToLowerInvariant(), "true") == 0;        
+                m_importParam.MaxMemoryAllow = String.Compare(m_settings["LimitMemoryAllow"], "true", StringComparison.OrdinalIgnoreCase) == 0;        
+                m_importParam.MaxTimeAllow = String.Compare(m_settings["LimitTimeAllow"], "true", StringComparison.OrdinalIgnoreCase) == 0;
+                m_importParam.ConcurrentAllow = String.Compare(m_settings["ConcurrentThreadAllow"], "true", StringComparison.OrdinalIgnoreCase) == 0;        
 
                 //Output format
-                m_importParam.ImageOutput = String.CompareOrdinal(m_settings["ImageOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.AssemblyOutput = String.CompareOrdinal(m_settings["AssemblyOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.MeshOutput = String.CompareOrdinal(m_settings["MeshOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.PartListOutput = String.CompareOrdinal(m_settings["PartListOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.LayerOutput = String.CompareOrdinal(m_settings["LayerOutput"].ToLowerInvariant(), "true") == 0;
-                m_importParam.PmiOutput = String.CompareOrdinal(m_settings["PMIOutput"].ToLowerInvariant(), "true") == 0;
+                m_importParam.ImageOutput = String.Compare(m_settings["ImageOutput"], "true", StringComparison.OrdinalIgnoreCase) == 0;
+                m_importParam.AssemblyOutput = String.Compare(m_settings["AssemblyOutput"], "true", StringComparison.OrdinalIgnoreCase) == 0;
+                m_importParam.MeshOutput = String.Compare(m_settings["MeshOutput"], "true", StringComparison.OrdinalIgnoreCase) == 0;
+                m_importParam.PartListOutput = String.Compare(m_settings["PartListOutput"], "true", StringComparison.OrdinalIgnoreCase) == 0;
+                m_importParam.LayerOutput = String.Compare(m_settings["LayerOutput"], "true", StringComparison.OrdinalIgnoreCase) == 0;
+                m_importParam.PmiOutput = String.Compare(m_settings["PMIOutput"], "true", StringComparison.OrdinalIgnoreCase) == 0;
 
                 long maxTimeLong;
                 if (Int64.TryParse(m_settings["LimitTime"], out maxTimeLong))
@@ -188,7 +188,7 @@ namespace pellenix.centro.core.client.source.common
             m_settings["PubCorePath"] = m_importParam.PubCorePath;
             m_settings["DestinationType"] = m_importParam.DestType == Common.PublishingType.Dot3Dfolder ? "dot3Dfolder" : "dot3Dfile";
             m_settings["DefaultDestination"] = m_importParam.DefaultDestination.ToString(CultureInfo.InvariantCulture);
-            m_settings["DestinationPath"] = m_importParam.DestinationPath.ToString(CultureInfo.InvariantCulture);
+            m_settings["DestinationPath"] = m_importParam.DestinationPath;
 
 
             //Log settings
