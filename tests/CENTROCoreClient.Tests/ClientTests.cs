@@ -49,6 +49,7 @@ namespace CENTROCoreClient.Tests
 
             ((IBindingList)list).ApplySort(originalSize, ListSortDirection.Descending);
             Assert.Equal(new long[] { 120000, 5000, 300 }, list.Select(i => i.SourceSize));
+            Assert.Equal("1 Bytes", new DataGridPublishItem(new FileInfo(TestFolder.File(folder, "one.stp", 1)), settings, 0).GridOriginalSize);
         }
 
         [Fact]

@@ -258,7 +258,7 @@ namespace pellenix.centro.core.client.source.common
 
             foreach (string s in Suffix)
             {
-                if (bytes > n)
+                if (bytes >= n)
                 {
                     return String.Format("{0:##.##} {1}", decimal.Divide(bytes, n), s);
                 }
