@@ -128,6 +128,11 @@ namespace CENTROCoreClient.Tests
             job = new PublishJob(published, settings.ImportParam);
             job.UpdateJob(settings.ImportParam);
             Assert.Equal(Path.Combine(folder, "model - Published (4).3D"), (string)job.XML.Root.Element(Ns + "destination"));
+
+            TestFolder.File(folder, "model - Published.3D", 10);
+            job = new PublishJob(first, settings.ImportParam);
+            job.UpdateJob(settings.ImportParam);
+            Assert.Equal(Path.Combine(folder, "model - Published (4).3D"), (string)job.XML.Root.Element(Ns + "destination"));
         }
     }
 }

@@ -97,7 +97,7 @@ namespace pellenix.centro.core.client.source.common
             // first publish
             if (publishedIndex < 0)
             {
-                return String.Format("{0} - Published{1}", Path.Combine(dirName, filename), extension);
+                return GetNextFileName(String.Format("{0} - Published{1}", Path.Combine(dirName, filename), extension));
             }
 
             // filter to get the real file name, without the Published compelled part
@@ -447,7 +447,7 @@ namespace pellenix.centro.core.client.source.common
             }
             else if (yValue is IComparable)		// Y.CompareTo(X)
             {
-                result = ((IComparable) yValue).CompareTo(xValue);
+                result = -((IComparable) yValue).CompareTo(xValue);
             }
             // can't compare, so use the Equals	
             else if (!xValue.Equals(yValue))
