@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 using pellenix.centro.core.client;
@@ -65,7 +66,7 @@ namespace CENTROCoreClient.Tests
         }
 
         [Fact]
-        public void IncompleteCredentialsFailThePublishing()
+        public void PublishingStoppedBeforePubCoreFailsWithItsReason()
         {
             string source = TestFolder.File(TestFolder.Create(), "part.stp", 100);
             AppSettings settings = Settings(false);
@@ -77,6 +78,13 @@ namespace CENTROCoreClient.Tests
             Assert.True(published.Item2.Failed());
             Assert.Contains("credentials are incomplete", published.Item1.ErrorDetails);
             Assert.False(File.Exists(source + ".3D"));
+
+            settings = Settings(true);
+            item = new DataGridPublishItem(new FileInfo(source), settings, 0);
+            item.PublishJob.JobDescXmlFile = Path.Combine(source, "job.xml");
+            published = Publish(item, settings);
+            Assert.False(published.Item1.Result);
+            Assert.Single(Regex.Matches(published.Item1.ErrorDetails, "Generation of publishing job description XML failed"));
         }
 
         [Fact]

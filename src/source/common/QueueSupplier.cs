@@ -189,7 +189,7 @@ namespace pellenix.centro.core.client.source.common
 			if(m_submittedRequests.ContainsKey(item.ItemHandle))
 			{
 				DataGridPublishItem itm;
-				while(!m_submittedRequests.TryRemove(item.ItemHandle, out itm))
+				while(!m_submittedRequests.TryRemove(item.ItemHandle, out itm) && m_submittedRequests.ContainsKey(item.ItemHandle))
 				{
 					Thread.Sleep(100);
 				}
@@ -277,15 +277,15 @@ namespace pellenix.centro.core.client.source.common
 				foreach (long key in m_submittedRequests.Keys)
 				{
 					// it is possible that element was removed from the queue
-					if (!m_submittedRequests.ContainsKey(key)) continue;
+					DataGridPublishItem item;
+					if (!m_submittedRequests.TryGetValue(key, out item)) continue;
 
 					// if the request is pending we take care about
-					if (m_submittedRequests[key].ItemStatus == Common.PublishStatusEnum.StatusAddedToQueue)
+					if (item.ItemStatus == Common.PublishStatusEnum.StatusAddedToQueue)
 					{
 						// start publishing only "x" number of requests at a time
 						if (m_processDictionary.Count < (m_impSettings.ConcurrentAllow ? m_impSettings.ConcurrentValue : 1))
 						{
-							DataGridPublishItem item = m_submittedRequests[key];
 							item.PublishJob.LastErrorMessage = string.Empty;
 
 							// Before we start, handle all precautions for valid submit
@@ -324,7 +324,7 @@ namespace pellenix.centro.core.client.source.common
 							}
 							else
 							{
-								m_submittedRequests[key].ItemStatus = Common.PublishStatusEnum.StatusFailPublishing;
+								item.ItemStatus = Common.PublishStatusEnum.StatusFailPublishing;
 								lpubCore.PubCoreComplete -= PublishCompleted;
 								lpubCore.MessageArrived -= MessageArrived;
 								StopPublishing(item.ItemHandle, ErrorsAndWarnings.Unspecified);
@@ -442,7 +442,7 @@ namespace pellenix.centro.core.client.source.common
 
 			// remove task from processing queue
 			DataGridPublishItem item;
-			while(!m_submittedRequests.TryRemove(itemId, out item))
+			while(!m_submittedRequests.TryRemove(itemId, out item) && m_submittedRequests.ContainsKey(itemId))
 			{
 				Thread.Sleep(100);
 			}
@@ -576,7 +576,7 @@ namespace pellenix.centro.core.client.source.common
 				return true;
 			}
 
-			item.PublishJob.LastErrorMessage +=
+			item.PublishJob.LastErrorMessage =
 				string.Format("Could not generate publishing job description XML file: [{1}]{0}{2}",
 				Environment.NewLine, item.PublishJob.JobDescXmlFile, item.PublishJob.LastErrorMessage);
 
@@ -605,7 +605,7 @@ namespace pellenix.centro.core.client.source.common
 					// we need all output "box"
 					if (job.Outputs.Count > 0)
 					{
-						XElement outEl = thisDoc.Element(ns + "output");
+						XElement outEl = jobEl.Element(ns + "output");
 						if (outEl == null)
 						{
 							outEl = new XElement(ns + "output");
