@@ -55,12 +55,14 @@ namespace pellenix.centro.core.client.source.common
                 else
                 {
                     BarRect = new Rectangle(BarRect.X, BarRect.Y, BarRect.Width, BarRect.Height + 2);
-                    Pen BorderPen = new Pen(new SolidBrush(Color.FromArgb(163,189,242)));
+                    Pen BorderPen = new Pen(Color.FromArgb(163,189,242));
                     SolidBrush ProgressBrush = new SolidBrush(Color.FromArgb(163,189,242));
                     g.DrawRectangle(BorderPen, BorderRect);
                     g.FillRectangle(ProgressBrush, BarRect);
+                    BorderPen.Dispose();
+                    ProgressBrush.Dispose();
 
-                    TextBrush = (cellState & DataGridViewElementStates.Selected) != 0 ? new SolidBrush(cellStyle.SelectionForeColor) : new SolidBrush(cellStyle.ForeColor);
+                    TextBrush.Color = (cellState & DataGridViewElementStates.Selected) != 0 ? cellStyle.SelectionForeColor : cellStyle.ForeColor;
                 }
 
                 
@@ -72,6 +74,7 @@ namespace pellenix.centro.core.client.source.common
 
                 /// draw display text center.
                 g.DrawString(percent + "%", cellStyle.Font, TextBrush, cellBounds.Left + ((cellBounds.Width - TextSize.Width) / 2), cellBounds.Top + ((cellBounds.Height - TextSize.Height) / 2));
+                TextBrush.Dispose();
             }
         }
 
