@@ -19,7 +19,7 @@ namespace pellenix.centro.core.client.source.common
         private string m_actionDescription = string.Empty;
         private string m_actionSyntax = string.Empty;
         private string m_error;
-        private List<ActionOption> m_actionOptionsList;
+        private List<ActionOption> m_actionOptionsList = new List<ActionOption>();
         readonly XNamespace m_pc = "http://www.pellenix.com/namespaces/pubcore";
 
 
@@ -145,7 +145,7 @@ namespace pellenix.centro.core.client.source.common
                     return;
 
                 m_isEnabled = value;
-                OnPropertyChanged("ActionIsEnabled", null);
+                OnPropertyChanged("IsEnabled", null);
             }
         }
 
@@ -291,7 +291,7 @@ namespace pellenix.centro.core.client.source.common
         private string m_optType =  string.Empty;
         private object m_optDefaultValue = string.Empty;
         private string[] m_optDefaultValues;
-        private string m_optDefaultOptions;
+        private string m_optDefaultOptions = string.Empty;
         private string m_optDescription = string.Empty;
         private string m_optKey = string.Empty;
         private object m_optValue;

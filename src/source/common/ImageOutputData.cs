@@ -41,7 +41,7 @@ namespace pellenix.centro.core.client.source.common
         #region Constructor
         public ImageOutputData(Common.OutputFormatImage outputType, string outputPath, int imgX, int imgY)
         {
-            
+            this.OutputPath = outputPath;
             m_imageX = imgX;
             m_imageY = imgY;
             this.ImgType = outputType;

@@ -48,7 +48,7 @@ namespace pellenix.centro.core.client.source.common
 
         public override int GetHashCode()
         {
-            return m_label.GetHashCode();
+            return m_imgType.GetHashCode();
         }
 
         public override string ToString()

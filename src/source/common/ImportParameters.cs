@@ -451,7 +451,9 @@ namespace pellenix.centro.core.client.source.common
                 {
                     return;
                 }
+                this.m_clientCredentials.PropertyChanged -= this.OnPropertyChanged;
                 this.m_clientCredentials = value;
+                this.m_clientCredentials.PropertyChanged += this.OnPropertyChanged;
                 this.OnPropertyChanged("ClientCredentials", null);
             }
         }
@@ -531,7 +533,7 @@ namespace pellenix.centro.core.client.source.common
                 return;
             }
 
-            handler(this, new PropertyChangedEventArgs(sender.ToString()));
+            handler(this, propertyChangedEventArgs ?? new PropertyChangedEventArgs(sender.ToString()));
         }
         #endregion
      
