@@ -31,7 +31,7 @@ namespace pellenix.centro.core.client
             {
             PropertyChangedEventHandler ev = PropertyChanged;
             if (ev != null)
-                { ev(this, new PropertyChangedEventArgs(sender.ToString())); }
+                { ev(this, propertyChangedEventArgs ?? new PropertyChangedEventArgs(sender.ToString())); }
             }
 
 
@@ -49,6 +49,12 @@ namespace pellenix.centro.core.client
             InitializeComponent();
 
             BindSettings();
+            }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+            {
+            m_importParameters.PropertyChanged -= OnPropertyChanged;
+            base.OnFormClosed(e);
             }
 
         private void BindSettings()
