@@ -130,7 +130,7 @@ namespace pellenix.centro.core.client
                         {
                             using (var sw = new StreamWriter(logWriter))
                             {
-                                sw.WriteLine("Job creation time" + item.StartPublishTime.ToString("dd/MM/yyyy hh:mm:ss"));
+                                sw.WriteLine("Job creation time" + item.StartPublishTime.ToString("dd/MM/yyyy HH:mm:ss"));
                                 sw.WriteLine("--------------------------");
 
                                 sw.WriteLine("exit code:\t" + Convert.ToString(exitCode.ToInt32(), 2));
@@ -909,6 +909,8 @@ namespace pellenix.centro.core.client
 		private void FilePublishClick(object sender, EventArgs e)
 		{
 			m_startPublishing = true;
+			toolStripButtonStart.Enabled = !m_startPublishing;
+			toolStripButtonStop.Enabled = m_startPublishing;
 			PublishSelected();
 		} 
 		

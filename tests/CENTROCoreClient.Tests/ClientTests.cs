@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
@@ -8,6 +9,8 @@ using System.Threading;
 using System.Windows.Forms;
 using pellenix.centro.core.client;
 using pellenix.centro.core.client.source.common;
+using pellenix.publisher.system;
+using pellenix.publisher.system.exitCodeCollection;
 using Xunit;
 
 namespace CENTROCoreClient.Tests
@@ -28,8 +31,43 @@ namespace CENTROCoreClient.Tests
                 var wrapped = (string)typeof(PubCoreForm).GetMethod("WrapToolTipText", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { words + "\n" + path });
                 Assert.Equal(new[] { words.Substring(0, 80), words.Substring(80), path.Substring(0, 80), path.Substring(80) }, wrapped.Split('\n'));
+
+                ((ToolStripItem)Field(form, "fileStart")).PerformClick();
+                Assert.False(((ToolStripItem)Field(form, "toolStripButtonStart")).Enabled);
+                Assert.True(((ToolStripItem)Field(form, "toolStripButtonStop")).Enabled);
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void AFailedPublishWithLogSupportWritesTheExitCodeLog()
+        {
+            using (var form = new PubCoreForm())
+            {
+                form.Show();
+                string source = TestFolder.File(TestFolder.Create(), "part.stp", 100);
+                typeof(PubCoreForm).GetMethod("AddFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new List<string> { source } });
+                var item = (DataGridPublishItem)((DataGridView)Field(form, "dataGridView")).Rows[0].DataBoundItem;
+                ((AppSettings)Field(form, "appSettings")).ImportParam.LogSupport = true;
+                item.StartPublishTime = new DateTime(2026, 12, 12, 15, 30, 0);
+                var result = new PublishingResult(item.PublishJob);
+                result.AddEvent(PublishingResult.EventType.FAILURE, PublishingResult.EventSource.PubCore, ErrorsAndWarnings.ErrorParameters, "no source");
+                var exitCode = new ExitCode();
+                exitCode.SetCode(ErrorsAndWarnings.ErrorParameters);
+
+                typeof(PubCoreForm).GetMethod("QueuePublishComplete", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, item.ItemHandle, result, exitCode });
+
+                string log = File.ReadAllText(item.PublishJob.Result + ".exitcode.log");
+                Assert.StartsWith("Job creation time12/12/2026 15:30:00", log);
+                Assert.Contains("error: ErrorParameters", log);
+                form.Close();
+            }
+        }
+
+        private static object Field(PubCoreForm form, string name)
+        {
+            return typeof(PubCoreForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]
