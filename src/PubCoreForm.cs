@@ -769,11 +769,11 @@ namespace pellenix.centro.core.client
 								else
 								{
 									cr = new Rectangle(cr.X, cr.Y, cr.Width, cr.Height + 2);
-									e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.FromArgb(163, 189, 242))), r);
-									e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(163, 189, 242)), cr);
-									foreBrush = (e.State & DataGridViewElementStates.Selected) != 0
-													? new SolidBrush(e.CellStyle.SelectionForeColor)
-													: new SolidBrush(e.CellStyle.ForeColor);
+									using (var pen = new Pen(Color.FromArgb(163, 189, 242))) e.Graphics.DrawRectangle(pen, r);
+									using (var brush = new SolidBrush(Color.FromArgb(163, 189, 242))) e.Graphics.FillRectangle(brush, cr);
+									foreBrush.Color = (e.State & DataGridViewElementStates.Selected) != 0
+													? e.CellStyle.SelectionForeColor
+													: e.CellStyle.ForeColor;
 								}
 								var progressStr = progress + "%";
 								var formattedPercentage = TextRenderer.MeasureText(progressStr, e.CellStyle.Font);
@@ -782,6 +782,7 @@ namespace pellenix.centro.core.client
 													  foreBrush,
 													  e.CellBounds.Left + ((e.CellBounds.Width - formattedPercentage.Width) / 2), 
 													  e.CellBounds.Top + ((e.CellBounds.Height - formattedPercentage.Height) / 2));
+								foreBrush.Dispose();
 							}
 							break;
 						}
