@@ -28,8 +28,7 @@ namespace CENTROCoreClient.Tests
 
                 string words = string.Concat(Enumerable.Repeat("word ", 20));
                 string path = "/tmp/" + new string('a', 100) + "/part.stp";
-                var wrapped = (string)typeof(PubCoreForm).GetMethod("WrapToolTipText", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { words + "\n" + path });
+                var wrapped = (string)Call(form, "WrapToolTipText", words + "\n" + path);
                 Assert.Equal(new[] { words.Substring(0, 80), words.Substring(80), path.Substring(0, 80), path.Substring(80) }, wrapped.Split('\n'));
 
                 ((ToolStripItem)Field(form, "fileStart")).PerformClick();
@@ -46,7 +45,7 @@ namespace CENTROCoreClient.Tests
             {
                 form.Show();
                 string source = TestFolder.File(TestFolder.Create(), "part.stp", 100);
-                typeof(PubCoreForm).GetMethod("AddFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new List<string> { source } });
+                Call(form, "AddFiles", new List<string> { source });
                 var item = (DataGridPublishItem)((DataGridView)Field(form, "dataGridView")).Rows[0].DataBoundItem;
                 ((AppSettings)Field(form, "appSettings")).ImportParam.LogSupport = true;
                 item.StartPublishTime = new DateTime(2026, 12, 12, 15, 30, 0);
@@ -55,8 +54,7 @@ namespace CENTROCoreClient.Tests
                 var exitCode = new ExitCode();
                 exitCode.SetCode(ErrorsAndWarnings.ErrorParameters);
 
-                typeof(PubCoreForm).GetMethod("QueuePublishComplete", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { null, item.ItemHandle, result, exitCode });
+                Call(form, "QueuePublishComplete", null, item.ItemHandle, result, exitCode);
 
                 string log = File.ReadAllText(item.PublishJob.Result + ".exitcode.log");
                 Assert.StartsWith("Job creation time12/12/2026 15:30:00", log);
@@ -68,6 +66,11 @@ namespace CENTROCoreClient.Tests
         private static object Field(PubCoreForm form, string name)
         {
             return typeof(PubCoreForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static object Call(PubCoreForm form, string name, params object[] arguments)
+        {
+            return typeof(PubCoreForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
         }
 
         [Fact]
